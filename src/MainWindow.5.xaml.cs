@@ -409,6 +409,25 @@ namespace EarthBoundShuffler
 
 		public int helpAddress;
 
+		/// <summary>
+		/// The item type byte, offset 25 of an item record. The values are the game's own.
+		/// </summary>
+		public enum ItemTypes
+		{
+			NormalEquip = 0, // the Franklin badge
+			ObtainablePresent = 4, // teddy bears
+			UsableItem = 8, // broken items
+			BroccoliGinger = 16, // bash weapons
+			HippyFlute = 17, // shoot weapons
+			Body = 20,
+			Arm = 24,
+			Head = 28, // the "other" equipment slot
+			PSITeachingItem = 32, // food
+			EatableCurePSIItem = 36, // drinks
+			EatableCurePSI = 40, // condiments
+			PSITeachingSkillScroll = 44 // food for all
+		}
+
 		public Item()
 		{
 
