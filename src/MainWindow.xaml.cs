@@ -290,6 +290,42 @@ namespace EarthBoundShuffler
         }
 
         /// <summary>
+        /// Varies one enemy in memory; WorkHorse writes it back. Stats stay within what their
+        /// fields hold in the record, the battle sprite is one of the game's 110, the overworld
+        /// sprite one of 461, and each of the four actions one of the 318 battle actions.
+        /// </summary>
+        private void RandomizeEnemyStuff(ref Enemy e, ref Random rnd)
+        {
+            e.hp = RandomizeStat(e.hp, 1, 65535, ref rnd);
+            e.pp = RandomizeStat(e.pp, 0, 65535, ref rnd);
+            e.exp = RandomizeStat(e.exp, 0, int.MaxValue, ref rnd);
+            e.money = RandomizeStat(e.money, 0, 65535, ref rnd);
+            e.level = RandomizeStat(e.level, 1, 255, ref rnd);
+            e.offense = RandomizeStat(e.offense, 0, 255, ref rnd);
+            e.defense = RandomizeStat(e.defense, 0, 255, ref rnd);
+            e.speed = RandomizeStat(e.speed, 0, 255, ref rnd);
+            e.guts = RandomizeStat(e.guts, 0, 255, ref rnd);
+            e.luck = RandomizeStat(e.luck, 0, 255, ref rnd);
+            e.gfxIn = rnd.Next(1, 111);
+            e.gfxOut = rnd.Next(1, 462);
+            for (int i = 0; i < 4; i++)
+                e.actions[i] = rnd.Next(1, 318);
+        }
+
+        /// <summary>
+        /// Gives each of the 484 battle groups a random layer 1 background from 1 to 326 and clears
+        /// its layer 2, so no battle stacks two background layers.
+        /// </summary>
+        private void RandomizeEnemyBackgrounds(FileStream f, ref Random rnd)
+        {
+            for (int i = 0; i < 484; i++)
+            {
+                PutValueIntoROM(f, rnd.Next(1, 327), 0xBDA9A + (i * 4), 2);
+                PutValueIntoROM(f, 0, 0xBDA9A + (i * 4) + 2, 2);
+            }
+        }
+
+        /// <summary>
         /// Picks one word at random from the comma-separated list for a 1-based sprite number.
         /// Numbers below 1 or above the list length return an empty string, so callers must handle
         /// "". Words that appear twice in a list are twice as likely to be picked.
