@@ -565,37 +565,34 @@ namespace EarthBoundShuffler
 		}
 		public void setNess(bool canUse)
 		{			
-			// With canUse true this is ownership ^ 0xFF ^ 0x01, which flips every bit except the
-			// target; with false it is ownership ^ 0x01, which toggles the target. Neither form
-			// sets the bit to a fixed value, so the result depends on the prior ownership byte.
-			ownership = ownership ^ 0xFF ^ ((canUse ? 0 : 1) * 0xFF) ^ 0x01;
+			// Each setter sets its bit when its argument is true and clears it when false, leaving
+			// the other ownership bits as they are.
+			ownership = canUse ? (ownership | 0x01) : (ownership & ~0x01);
 		}
 		public void setPaula(bool canUse)
 		{			
-			ownership = ownership ^ 0xFF ^ ((canUse ? 0 : 1) * 0xFF) ^ 0x02;
+			ownership = canUse ? (ownership | 0x02) : (ownership & ~0x02);
 		}
 		public void setJeff(bool canUse)
 		{			
-			ownership = ownership ^ 0xFF ^ ((canUse ? 0 : 1) * 0xFF) ^ 0x04;
+			ownership = canUse ? (ownership | 0x04) : (ownership & ~0x04);
 		}
 		public void setPoo(bool canUse)
 		{			
-			ownership = ownership ^ 0xFF ^ ((canUse ? 0 : 1) * 0xFF) ^ 0x08;
+			ownership = canUse ? (ownership | 0x08) : (ownership & ~0x08);
 		}
 		public void setTransformation(bool canTransform)
 		{			
-			ownership = ownership ^ 0xFF ^ ((canTransform ? 0 : 1) * 0xFF) ^ 0x10;
+			ownership = canTransform ? (ownership | 0x10) : (ownership & ~0x10);
 		}
 		public void setGiveDisabled(bool canGive)
 		{			
-			ownership = ownership ^ 0xFF ^ ((canGive ? 0 : 1) * 0xFF) ^ 0x20;
+			ownership = canGive ? (ownership | 0x20) : (ownership & ~0x20);
 		}
 		public void setOneUse(bool oneUse)
 		{			
-			// Both flag bits 0x40 and 0x80 are passed through the same expression in turn, so the
-			// result on each depends on the other as well as on the prior value.
-			ownership = ownership ^ 0xFF ^ ((oneUse ? 0 : 1) * 0xFF) ^ 0x40;
-			ownership = ownership ^ 0xFF ^ ((oneUse ? 0 : 1) * 0xFF) ^ 0x80;
+			// Drives both bits 0x40 and 0x80, as setOwnership does.
+			ownership = oneUse ? (ownership | 0xC0) : (ownership & ~0xC0);
 		}
 
 		public void setOwnership(bool Ness, bool Paula, bool Jeff, bool Poo, bool Transform, bool giveDisabled, bool oneUse)

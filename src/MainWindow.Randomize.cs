@@ -866,5 +866,36 @@ namespace EarthBoundShuffler
         item.WriteToROM(f,ref t);
       }
     }
+
+    /// <summary>
+    /// Returns the length of a name in characters, 0 for an empty name.
+    /// </summary>
+    private int textLength(string name)
+    {
+      return String.IsNullOrEmpty(name) ? 0 : name.Length;
+    }
+
+    /// <summary>
+    /// Names a weapon with a random adjective and a noun from the list of its style: 0 yo-yos,
+    /// 1 slingshots, 2 bats, 3 frying pans, 4 guns, 5 swords, 6 beams, 7 clubs, 8 wands and
+    /// 9 hammers. Nothing else on the item changes.
+    /// </summary>
+    private void SetWeapon(ref Item item, int style, ref Random rnd)
+    {
+      string[] yoyoNouns = { "Yo-yo", "Yoyo", "Spinner", "Returner", "String Top" };
+      string[] slingshotNouns = { "Slingshot", "Sling", "Catapult", "Flinger", "Pea Shooter" };
+      string[] batNouns = { "Bat", "Slugger", "Stick", "Paddle", "Swatter" };
+      string[] panNouns = { "Frying Pan", "Pan", "Skillet", "Wok", "Griddle" };
+      string[] gunNouns = { "Gun", "Pistol", "Blaster", "Ray Gun", "Revolver" };
+      string[] swordNouns = { "Sword", "Blade", "Saber", "Katana", "Cutlass" };
+      string[] beamNouns = { "Beam", "Ray", "Laser", "Zapper", "Emitter" };
+      string[] clubNouns = { "Club", "Cudgel", "Bludgeon", "Baton", "Mace" };
+      string[] wandNouns = { "Wand", "Rod", "Scepter", "Staff", "Twig" };
+      string[] hammerNouns = { "Hammer", "Mallet", "Gavel", "Sledge", "Maul" };
+      string[][] styleNouns = { yoyoNouns, slingshotNouns, batNouns, panNouns, gunNouns, swordNouns, beamNouns, clubNouns, wandNouns, hammerNouns };
+
+      string[] nouns = styleNouns[style];
+      item.name = GetRandomAdjective(ref rnd) + " " + nouns[rnd.Next(0, nouns.Count())];
+    }
   }
 }
