@@ -326,6 +326,114 @@ namespace EarthBoundShuffler
         }
 
         /// <summary>
+        /// Varies the cost of every item that has one. Items that cost nothing, the key and plot
+        /// items, stay unsellable.
+        /// </summary>
+        private void itemPrice(FileStream f, ref TableReader t, ref Random rnd)
+        {
+            for (int id = 1; id < 254; id++)
+            {
+                Item i = new Item();
+                i.id = id;
+                i.PullFromROM(f, ref t);
+                if (i.cost > 0)
+                {
+                    i.cost = RandomizeStat(i.cost, 1, 65535, ref rnd);
+                    i.WriteToROM(f, ref t);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the ids 1 to 253 of the items that cost more than 0. Those that cost nothing
+        /// are the key and plot items, which are never handed out or replaced.
+        /// </summary>
+        private List<int> GetPricedItems(FileStream f)
+        {
+            List<int> priced = new List<int>();
+            for (int id = 1; id < 254; id++)
+            {
+                if (GetValueFromROM(f, 0x155200 + (id * 39) + 26, 2) > 0)
+                    priced.Add(id);
+            }
+            return priced;
+        }
+
+        /// <summary>
+        /// Fills every stocked slot of the 66 stores, 7 item bytes each, with a random item that
+        /// costs more than 0. Empty slots stay empty.
+        /// </summary>
+        private void RandomizeShops(FileStream f, ref TableReader t, ref Random rnd)
+        {
+            List<int> priced = GetPricedItems(f);
+            for (int slot = 0; slot < 66 * 7; slot++)
+            {
+                if (GetValueFromROM(f, 0x1578B2 + slot, 1) != 0)
+                    PutValueIntoROM(f, priced[rnd.Next(0, priced.Count)], 0x1578B2 + slot, 1);
+            }
+        }
+
+        /// <summary>
+        /// Gives each of the 44 food entries of the condiment table two random condiments, items of
+        /// type EatableCurePSI. The food, effect, recovery and run time bytes stay.
+        /// </summary>
+        private void RandomizeCondiments(FileStream f, ref TableReader t, ref Random rnd)
+        {
+            List<int> condiments = new List<int>();
+            for (int id = 1; id < 254; id++)
+            {
+                if (GetValueFromROM(f, 0x155200 + (id * 39) + 25, 1) == (int)Item.ItemTypes.EatableCurePSI)
+                    condiments.Add(id);
+            }
+            for (int entry = 0; entry < 44; entry++)
+            {
+                PutValueIntoROM(f, condiments[rnd.Next(0, condiments.Count)], 0x15EC77 + (entry * 7) + 1, 1);
+                PutValueIntoROM(f, condiments[rnd.Next(0, condiments.Count)], 0x15EC77 + (entry * 7) + 2, 1);
+            }
+        }
+
+        /// <summary>
+        /// Picks a new item and a new result for each of the 4 timed transformations, both items
+        /// that cost more than 0, and sets the transformation flag on both. WorkHorse has cleared
+        /// the flag on every item before this runs.
+        /// </summary>
+        private void Transformation(FileStream f, ref TableReader t, ref Random rnd)
+        {
+            List<int> priced = GetPricedItems(f);
+            for (int entry = 0; entry < 4; entry++)
+            {
+                int[] items = { priced[rnd.Next(0, priced.Count)], priced[rnd.Next(0, priced.Count)] };
+                PutValueIntoROM(f, items[0], 0x15F6BB + (entry * 5), 1);
+                PutValueIntoROM(f, items[1], 0x15F6BB + (entry * 5) + 3, 1);
+                foreach (int id in items)
+                {
+                    Item i = new Item();
+                    i.id = id;
+                    i.PullFromROM(f, ref t);
+                    i.setTransformation(true);
+                    i.WriteToROM(f, ref t);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts a random item that costs more than 0 into every present box that holds such an
+        /// item. Boxes with money (contents 0x100 and up) or with an item that costs nothing stay,
+        /// so the game can still be finished.
+        /// </summary>
+        private void RandomizePresents(FileStream f, ref Random rnd)
+        {
+            List<int> priced = GetPricedItems(f);
+            for (int entry = 0; entry < 1584; entry++)
+            {
+                int loc = 0xF8B85 + (entry * 17);
+                int contents = GetValueFromROM(f, loc + 13, 4);
+                if (GetValueFromROM(f, loc, 1) == 2 && contents < 0x100 && priced.Contains(contents))
+                    PutValueIntoROM(f, priced[rnd.Next(0, priced.Count)], loc + 13, 4);
+            }
+        }
+
+        /// <summary>
         /// Picks one word at random from the comma-separated list for a 1-based sprite number.
         /// Numbers below 1 or above the list length return an empty string, so callers must handle
         /// "". Words that appear twice in a list are twice as likely to be picked.
@@ -1043,6 +1151,19 @@ namespace EarthBoundShuffler
                 int s = (stat >> (i * 8)) & 0xFF;
                 f.WriteByte((byte)s);
             }
+        }
+
+        /// <summary>
+        /// Reads numBytes bytes at file offset loc, lowest byte first, the reverse of
+        /// PutValueIntoROM.
+        /// </summary>
+        private int GetValueFromROM(FileStream f, int loc, int numBytes)
+        {
+            f.Seek(loc, SeekOrigin.Begin);
+            int value = 0;
+            for (int i = 0; i < numBytes; i++)
+                value |= f.ReadByte() << (i * 8);
+            return value;
         }
     }
 }
