@@ -1774,5 +1774,18 @@ namespace EarthBoundShuffler
             // so no -1 reaches the write.
             WriteMapPalettes(palettes, f, ref t);
         }
+
+        /// <summary>
+        /// Writes each entry's tileset and chosen palette into the map's tileset/palette byte of
+        /// every sector it lists: the tileset in the high five bits, the palette in the low three.
+        /// </summary>
+        private void WriteMapPalettes(IList<MapPaletteData> palettes, FileStream f, ref TableReader t)
+        {
+            foreach (MapPaletteData p in palettes)
+            {
+                foreach (int sector in p.sectors)
+                    PutValueIntoROM(f, (p.tileset << 3) | p.chosenPalette, 0x17AA00 + sector, 1);
+            }
+        }
     }
 }

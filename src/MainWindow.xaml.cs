@@ -434,6 +434,67 @@ namespace EarthBoundShuffler
         }
 
         /// <summary>
+        /// Swaps the musics of the overworld among themselves: every distinct music byte of the
+        /// 2560 sectors is paired with one from a shuffle of the same values, so sectors that shared
+        /// a music still share one.
+        /// </summary>
+        private void RandomizeWorldMusic(FileStream f, ref Random rnd)
+        {
+            int[] musics = new int[2560];
+            for (int sector = 0; sector < 2560; sector++)
+                musics[sector] = GetValueFromROM(f, 0x1CD837 + sector, 1);
+            List<int> distinct = musics.Distinct().ToList();
+            List<int> shuffled = new List<int>(distinct);
+            Shuffle(shuffled, ref rnd);
+            for (int sector = 0; sector < 2560; sector++)
+                PutValueIntoROM(f, shuffled[distinct.IndexOf(musics[sector])], 0x1CD837 + sector, 1);
+        }
+
+        /// <summary>
+        /// Gives every person of the map object table (type 1) a random overworld sprite.
+        /// </summary>
+        private void RandomizeNPCs(FileStream f, ref Random rnd)
+        {
+            for (int entry = 0; entry < 1584; entry++)
+            {
+                if (GetValueFromROM(f, 0xF8B85 + (entry * 17), 1) == 1)
+                    ChangeTPTSprite(f, entry, rnd.Next(1, 462));
+            }
+        }
+
+        /// <summary>
+        /// Gives each of the four party members the whole 16-byte sprite set of an entry drawn from
+        /// the 17 of the character graphics table, no entry drawn twice.
+        /// </summary>
+        private void randomizePCs(FileStream f, ref Random rnd)
+        {
+            byte[] table = new byte[17 * 16];
+            f.Seek(0x3F4B5, SeekOrigin.Begin);
+            f.Read(table, 0, table.Length);
+            List<int> order = Enumerable.Range(0, 17).ToList();
+            Shuffle(order, ref rnd);
+            for (int pc = 0; pc < 4; pc++)
+            {
+                f.Seek(0x3F4B5 + (pc * 16), SeekOrigin.Begin);
+                f.Write(table, order[pc] * 16, 16);
+            }
+        }
+
+        /// <summary>
+        /// Puts the items of a list into a random order, each order equally likely.
+        /// </summary>
+        private void Shuffle<T>(IList<T> list, ref Random rnd)
+        {
+            for (int i = list.Count - 1; i > 0; i--)
+            {
+                int j = rnd.Next(0, i + 1);
+                T temp = list[i];
+                list[i] = list[j];
+                list[j] = temp;
+            }
+        }
+
+        /// <summary>
         /// Picks one word at random from the comma-separated list for a 1-based sprite number.
         /// Numbers below 1 or above the list length return an empty string, so callers must handle
         /// "". Words that appear twice in a list are twice as likely to be picked.
