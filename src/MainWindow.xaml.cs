@@ -481,6 +481,104 @@ namespace EarthBoundShuffler
         }
 
         /// <summary>
+        /// Reads every door that leads somewhere (type 2) from the 1280 door lists, one per map
+        /// area. Each door is { file offset of its destination record, x, y }, its own position
+        /// in tiles. Several doors may share one record.
+        /// </summary>
+        private List<int[]> ReadDoors(FileStream f)
+        {
+            List<int[]> doors = new List<int[]>();
+            for (int area = 0; area < 1280; area++)
+            {
+                int list = GetValueFromROM(f, 0x100200 + (area * 4), 4) - 0xC00000 + 0x200;
+                int count = GetValueFromROM(f, list, 2);
+                for (int d = 0; d < count; d++)
+                {
+                    int door = list + 2 + (d * 5);
+                    if (GetValueFromROM(f, door + 2, 1) == 2)
+                    {
+                        doors.Add(new int[] {
+                            0xF0000 + GetValueFromROM(f, door + 3, 2) + 0x200,
+                            ((area % 32) * 32) + GetValueFromROM(f, door + 1, 1),
+                            ((area / 32) * 32) + GetValueFromROM(f, door, 1) });
+                    }
+                }
+            }
+            return doors;
+        }
+
+        /// <summary>
+        /// Shuffles the destinations (Y with direction, X and style, the last 5 bytes) of all door
+        /// destination records among them. Text pointers and event flags stay with their records,
+        /// so locked doors stay locked.
+        /// </summary>
+        private void oldRandomizeDestinations(FileStream f, ref Random rnd)
+        {
+            List<int> records = ReadDoors(f).Select(d => d[0]).Distinct().ToList();
+            List<int> destinations = records.Select(r => GetValueFromROM(f, r + 6, 4)).ToList();
+            List<int> styles = records.Select(r => GetValueFromROM(f, r + 10, 1)).ToList();
+            List<int> order = Enumerable.Range(0, records.Count).ToList();
+            Shuffle(order, ref rnd);
+            for (int i = 0; i < records.Count; i++)
+            {
+                PutValueIntoROM(f, destinations[order[i]], records[i] + 6, 4);
+                PutValueIntoROM(f, styles[order[i]], records[i] + 10, 1);
+            }
+        }
+
+        /// <summary>
+        /// Shuffles door destinations so that every door taken can be walked back through. Two
+        /// records are a pair when the door nearest to each one's destination, of the doors using
+        /// other records, uses the other. The pairs are shuffled, and for two consecutive pairs
+        /// (R1, Q1) and (R2, Q2) R1 swaps destinations with R2 and Q1 with Q2, so R1 leads to Q2,
+        /// whose door leads back to R1. Unpaired records keep their destination.
+        /// </summary>
+        private void RandomizeDestinations(FileStream f, ref Random rnd)
+        {
+            List<int[]> doors = ReadDoors(f);
+            List<int> records = doors.Select(d => d[0]).Distinct().ToList();
+            Dictionary<int, int> nearest = new Dictionary<int, int>();
+            foreach (int r in records)
+            {
+                int y = GetValueFromROM(f, r + 6, 2) & 0x3FFF;
+                int x = GetValueFromROM(f, r + 8, 2);
+                long best = long.MaxValue;
+                foreach (int[] d in doors)
+                {
+                    long distance = (long)(d[1] - x) * (d[1] - x) + (long)(d[2] - y) * (d[2] - y);
+                    if (d[0] != r && distance < best)
+                    {
+                        best = distance;
+                        nearest[r] = d[0];
+                    }
+                }
+            }
+            List<int[]> pairs = new List<int[]>();
+            for (int i = 0; i < records.Count; i++)
+            {
+                int r = records[i];
+                if (nearest.ContainsKey(r) && nearest.ContainsKey(nearest[r]) && nearest[nearest[r]] == r
+                    && records.IndexOf(nearest[r]) > i)
+                    pairs.Add(new int[] { r, nearest[r] });
+            }
+            Shuffle(pairs, ref rnd);
+            for (int p = 0; p + 1 < pairs.Count; p += 2)
+            {
+                for (int side = 0; side < 2; side++)
+                {
+                    int a = pairs[p][side];
+                    int b = pairs[p + 1][side];
+                    int destination = GetValueFromROM(f, a + 6, 4);
+                    int style = GetValueFromROM(f, a + 10, 1);
+                    PutValueIntoROM(f, GetValueFromROM(f, b + 6, 4), a + 6, 4);
+                    PutValueIntoROM(f, GetValueFromROM(f, b + 10, 1), a + 10, 1);
+                    PutValueIntoROM(f, destination, b + 6, 4);
+                    PutValueIntoROM(f, style, b + 10, 1);
+                }
+            }
+        }
+
+        /// <summary>
         /// Puts the items of a list into a random order, each order equally likely.
         /// </summary>
         private void Shuffle<T>(IList<T> list, ref Random rnd)
