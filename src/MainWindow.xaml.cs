@@ -579,6 +579,30 @@ namespace EarthBoundShuffler
         }
 
         /// <summary>
+        /// Renames every enemy whose battle sprite has a noun list: with rndNames checked to a
+        /// random adjective and the noun, otherwise (fixText alone) by putting the noun in place of
+        /// the name's last word, so the name matches its sprite again. Others keep their names.
+        /// </summary>
+        private void rndText(FileStream f, ref TableReader t, ref Random rnd)
+        {
+            for (int i = 1; i < 231; i++)
+            {
+                Enemy e = new Enemy();
+                e.id = i;
+                e.PullFromROM(f, ref t);
+                string noun = GetRandomNoun(e.gfxIn, ref rnd);
+                if (noun != "")
+                {
+                    if (rndNames.IsChecked == true)
+                        e.name = GetRandomAdjective(ref rnd) + " " + noun;
+                    else
+                        e.name = e.name.Substring(0, e.name.LastIndexOf(' ') + 1) + noun;
+                    e.WriteToROM(f, ref t);
+                }
+            }
+        }
+
+        /// <summary>
         /// Puts the items of a list into a random order, each order equally likely.
         /// </summary>
         private void Shuffle<T>(IList<T> list, ref Random rnd)
