@@ -515,15 +515,27 @@ namespace EarthBoundShuffler
         private void oldRandomizeDestinations(FileStream f, ref Random rnd)
         {
             List<int> records = ReadDoors(f).Select(d => d[0]).Distinct().ToList();
-            List<int> destinations = records.Select(r => GetValueFromROM(f, r + 6, 4)).ToList();
-            List<int> styles = records.Select(r => GetValueFromROM(f, r + 10, 1)).ToList();
-            List<int> order = Enumerable.Range(0, records.Count).ToList();
-            Shuffle(order, ref rnd);
+            List<byte[]> destinations = records.Select(r => GetDestination(f, r)).ToList();
+            Shuffle(destinations, ref rnd);
             for (int i = 0; i < records.Count; i++)
-            {
-                PutValueIntoROM(f, destinations[order[i]], records[i] + 6, 4);
-                PutValueIntoROM(f, styles[order[i]], records[i] + 10, 1);
-            }
+                PutDestination(f, records[i], destinations[i]);
+        }
+
+        /// <summary>
+        /// Reads the last 5 bytes of a door destination record: Y with direction, X and style.
+        /// </summary>
+        private byte[] GetDestination(FileStream f, int record)
+        {
+            byte[] destination = new byte[5];
+            f.Seek(record + 6, SeekOrigin.Begin);
+            f.Read(destination, 0, 5);
+            return destination;
+        }
+
+        private void PutDestination(FileStream f, int record, byte[] destination)
+        {
+            f.Seek(record + 6, SeekOrigin.Begin);
+            f.Write(destination, 0, 5);
         }
 
         /// <summary>
@@ -568,12 +580,9 @@ namespace EarthBoundShuffler
                 {
                     int a = pairs[p][side];
                     int b = pairs[p + 1][side];
-                    int destination = GetValueFromROM(f, a + 6, 4);
-                    int style = GetValueFromROM(f, a + 10, 1);
-                    PutValueIntoROM(f, GetValueFromROM(f, b + 6, 4), a + 6, 4);
-                    PutValueIntoROM(f, GetValueFromROM(f, b + 10, 1), a + 10, 1);
-                    PutValueIntoROM(f, destination, b + 6, 4);
-                    PutValueIntoROM(f, style, b + 10, 1);
+                    byte[] destination = GetDestination(f, a);
+                    PutDestination(f, a, GetDestination(f, b));
+                    PutDestination(f, b, destination);
                 }
             }
         }
