@@ -76,196 +76,208 @@ namespace EarthBoundShuffler
         /// Builds a new ROM from the file at filename and applies every checked option to the copy.
         /// The source file is only read; all writes go to a fresh file named
         /// EarthBound-&lt;w1&gt;-&lt;w2&gt;.smc in the working directory. It returns "Not an
-        /// EarthBound ROM" if the check fails, and otherwise a success message that contains the
-        /// build title.
+        /// EarthBound ROM" if the check fails, "Error" if the build fails, and otherwise a success
+        /// message that contains the build title.
         /// </summary>
         public string WorkHorse(string filename)
         {
             string retVal = "Error";
-            TableReader tblEB = new TableReader("table.txt");
-            Random r = new Random();
-            // Both words come from the same Random instance, so one seed fixes both the file name
-            // and the in-game title inserted at the end.
-            string w1 = CreateBuildWord(ref r);
-            string w2 = CreateBuildWord(ref r);
-            string buildname = "EarthBound-" + w1 + "-" + w2 + ".smc";
-            // The file is opened again here rather than trusting the earlier load, so a file
-            // changed or replaced since loading is still checked.
-            FileStream input = new FileStream(filename, FileMode.Open);
-            if (!input.CanRead || !IsEarthBoundROM(input))
+            FileStream input = null;
+            try
             {
-                input.Close();
-                return "Not an EarthBound ROM";
-            }
-            else
-            {
-                // IsEarthBoundROM reads from the stream and moves its position. Without rewinding,
-                // CopyTo would copy only the bytes after the check and the copy would be
-                // truncated.
-                input.Seek(0, SeekOrigin.Begin);
-                // FileMode.CreateNew throws if a file with this name already exists, so an earlier
-                // build is never overwritten. A repeated word pair surfaces as an IOException
-                // instead.
-                FileStream output = new FileStream(buildname, FileMode.CreateNew);
-                input.CopyTo(output);
-                output.Close();
-                input.Close();
-                // From here on, input points at the copy, so every randomizer below writes into
-                // the new file and leaves the original untouched.
-                input = new FileStream(buildname, FileMode.Open);
-
-                if (rndEnemies.IsChecked == true)
+                TableReader tblEB = new TableReader("table.txt");
+                Random r = new Random();
+                // Both words come from the same Random instance, so one seed fixes both the file name
+                // and the in-game title inserted at the end.
+                string w1 = CreateBuildWord(ref r);
+                string w2 = CreateBuildWord(ref r);
+                string buildname = "EarthBound-" + w1 + "-" + w2 + ".smc";
+                // The file is opened again here rather than trusting the earlier load, so a file
+                // changed or replaced since loading is still checked.
+                input = new FileStream(filename, FileMode.Open);
+                if (!input.CanRead || !IsEarthBoundROM(input))
                 {
-                    changesMade = true;
+                    input.Close();
+                    return "Not an EarthBound ROM";
+                }
+                else
+                {
+                    // IsEarthBoundROM reads from the stream and moves its position. Without rewinding,
+                    // CopyTo would copy only the bytes after the check and the copy would be
+                    // truncated.
+                    input.Seek(0, SeekOrigin.Begin);
+                    // FileMode.CreateNew throws if a file with this name already exists, so an earlier
+                    // build is never overwritten. A repeated word pair is reported as an error
+                    // instead.
+                    FileStream output = new FileStream(buildname, FileMode.CreateNew);
+                    input.CopyTo(output);
+                    output.Close();
+                    input.Close();
+                    // From here on, input points at the copy, so every randomizer below writes into
+                    // the new file and leaves the original untouched.
+                    input = new FileStream(buildname, FileMode.Open);
 
-                    // Enemy ids run from 1 to 230 inclusive. Each one is read, changed and written
-                    // back in place before the next is read.
-                    for (int i = 1; i < 231; i++)
+                    if (rndEnemies.IsChecked == true)
                     {
-                        Enemy curEnemy = new Enemy();
-                        curEnemy.id = i;
-                        curEnemy.PullFromROM(input, ref tblEB);
-                        // Enemy 225 only gets a new graphic, from 1 to 461 because the upper bound
-                        // of Next is exclusive. Its other fields keep their ROM values.
-                        if (i == 225)
-                            curEnemy.gfxOut = r.Next(1, 462);
-                        else
-                            RandomizeEnemyStuff(ref curEnemy, ref r);
+                        changesMade = true;
 
-                        // These fixed overrides run after RandomizeEnemyStuff, so they always win
-                        // over anything it picked for finalAction, deathTextPointer or action slot
-                        // 3. Moving them above the randomizer would let random values replace
-                        // them.
-                        if (i == 146 || i == 230)
+                        // Enemy ids run from 1 to 230 inclusive. Each one is read, changed and written
+                        // back in place before the next is read.
+                        for (int i = 1; i < 231; i++)
                         {
-                            curEnemy.finalAction = 243;
-                            curEnemy.deathTextPointer = 15691139;
-                        }
-                        else if (i == 95 || i == 194)
-                        {
-                            curEnemy.finalAction = 244;
-                            curEnemy.deathTextPointer = 15691121;
-                        }
-                        else if (i == 141 || i == 204)
-                        {
-                            curEnemy.finalAction = 0;
-                            curEnemy.deathTextPointer = 15691121;
-                        }
-                        else if (i == 216)
-                        {
-                            curEnemy.finalAction = 275;
-                            curEnemy.deathTextPointer = 13074175;
-                        }
-                        else if (i == 217)
-                        {
-                            curEnemy.finalAction = 0;
-                            curEnemy.deathTextPointer = 13074175;
-                        }
-                        else if (i == 34 || i == 218 || i == 219 || i == 221 || i == 229)
-                        {
-                            curEnemy.finalAction = 0;
-                            curEnemy.deathTextPointer = 15691121;
-                            // Only enemy 219 also has its fourth action (index 3) forced; the
-                            // other ids in this group keep their randomized actions.
-                            if (i == 219)
+                            Enemy curEnemy = new Enemy();
+                            curEnemy.id = i;
+                            curEnemy.PullFromROM(input, ref tblEB);
+                            // Enemy 225 only gets a new graphic, from 1 to 461 because the upper bound
+                            // of Next is exclusive. Its other fields keep their ROM values.
+                            if (i == 225)
+                                curEnemy.gfxOut = r.Next(1, 462);
+                            else
+                                RandomizeEnemyStuff(ref curEnemy, ref r);
+
+                            // These fixed overrides run after RandomizeEnemyStuff, so they always win
+                            // over anything it picked for finalAction, deathTextPointer or action slot
+                            // 3. Moving them above the randomizer would let random values replace
+                            // them.
+                            if (i == 146 || i == 230)
                             {
-                                curEnemy.actions[3] = 277;
+                                curEnemy.finalAction = 243;
+                                curEnemy.deathTextPointer = 15691139;
                             }
-                        }
-                        else if (i == 220)
-                        {
-                            curEnemy.finalAction = 278;
-                            curEnemy.deathTextPointer = 15691121;
-                        }
-                        curEnemy.WriteToROM(input, ref tblEB);
+                            else if (i == 95 || i == 194)
+                            {
+                                curEnemy.finalAction = 244;
+                                curEnemy.deathTextPointer = 15691121;
+                            }
+                            else if (i == 141 || i == 204)
+                            {
+                                curEnemy.finalAction = 0;
+                                curEnemy.deathTextPointer = 15691121;
+                            }
+                            else if (i == 216)
+                            {
+                                curEnemy.finalAction = 275;
+                                curEnemy.deathTextPointer = 13074175;
+                            }
+                            else if (i == 217)
+                            {
+                                curEnemy.finalAction = 0;
+                                curEnemy.deathTextPointer = 13074175;
+                            }
+                            else if (i == 34 || i == 218 || i == 219 || i == 221 || i == 229)
+                            {
+                                curEnemy.finalAction = 0;
+                                curEnemy.deathTextPointer = 15691121;
+                                // Only enemy 219 also has its fourth action (index 3) forced; the
+                                // other ids in this group keep their randomized actions.
+                                if (i == 219)
+                                {
+                                    curEnemy.actions[3] = 277;
+                                }
+                            }
+                            else if (i == 220)
+                            {
+                                curEnemy.finalAction = 278;
+                                curEnemy.deathTextPointer = 15691121;
+                            }
+                            curEnemy.WriteToROM(input, ref tblEB);
 
+                        }
+                        // Backgrounds are randomized once, after the whole enemy table has been
+                        // written, and only when enemy randomization is on.
+                        RandomizeEnemyBackgrounds(input, ref r);
                     }
-                    // Backgrounds are randomized once, after the whole enemy table has been
-                    // written, and only when enemy randomization is on.
-                    RandomizeEnemyBackgrounds(input, ref r);
-                }
 
-                if (newPrice.IsChecked == true)
-                {
-                    changesMade = true;
-                    itemPrice(input, ref tblEB, ref r);
-                }
-
-                if (rndItems.IsChecked == true)
-                {
-                    changesMade = true;
-                    RandomizeItemStuff(input, ref tblEB, ref r);
-                }
-                // PrepTransformation runs only when item randomization is off; with items on,
-                // Transformation runs right after RandomizeItemStuff without it. The order of
-                // these two blocks therefore matters.
-                if (rndTransform.IsChecked == true)
-                {
-                    if (rndItems.IsChecked == false)
+                    if (newPrice.IsChecked == true)
                     {
-                        PrepTransformation(input, ref tblEB, ref r);
+                        changesMade = true;
+                        itemPrice(input, ref tblEB, ref r);
                     }
-                    Transformation(input, ref tblEB, ref r);
+
+                    if (rndItems.IsChecked == true)
+                    {
+                        changesMade = true;
+                        RandomizeItemStuff(input, ref tblEB, ref r);
+                    }
+                    // PrepTransformation runs only when item randomization is off; with items on,
+                    // Transformation runs right after RandomizeItemStuff without it. The order of
+                    // these two blocks therefore matters.
+                    if (rndTransform.IsChecked == true)
+                    {
+                        if (rndItems.IsChecked == false)
+                        {
+                            PrepTransformation(input, ref tblEB, ref r);
+                        }
+                        Transformation(input, ref tblEB, ref r);
+                    }
+                    // The transformation and condiment options do not set changesMade, unlike the
+                    // other options.
+                    if (rndCondiments.IsChecked == true)
+                    {
+                        RandomizeCondiments(input, ref tblEB, ref r);
+                    }
+                    if (rndPresents.IsChecked == true)
+                    {
+                        changesMade = true;
+                        RandomizePresents(input, ref r);
+                    }
+                    if (rndMusics.IsChecked == true)
+                    {
+                        changesMade = true;
+                        RandomizeWorldMusic(input, ref r);
+                    }
+                    if (rndNPCs.IsChecked == true)
+                    {
+                        changesMade = true;
+                        RandomizeNPCs(input, ref r);
+                    }
+                    if (rndPCs.IsChecked == true)
+                    {
+                        changesMade = true;
+                        randomizePCs(input, ref r);
+                    }
+                    if (rndShops.IsChecked == true)
+                    {
+                        changesMade = true;
+                        RandomizeShops(input, ref tblEB, ref r);
+                    }
+                    if (rndDoors.IsChecked == true)
+                    {
+                        changesMade = true;
+                        // The reversableDoors box only chooses between the two door methods. It has no
+                        // effect unless rndDoors is checked.
+                        if (reversableDoors.IsChecked == true)
+                            RandomizeDestinations(input, ref r);
+                        else
+                            oldRandomizeDestinations(input, ref r);
+                    }
+                    if (rndPalette.IsChecked == true)
+                    {
+                        changesMade = true;
+                        RandomizePalettes(input, ref tblEB, ref r);
+                    }
+                    // Text is processed when either the names option or the fixText option is checked,
+                    // so both share one pass over the text.
+                    if (rndNames.IsChecked == true || fixText.IsChecked == true)
+                    {
+                        changesMade = true;
+                        rndText(input, ref tblEB, ref r);
+                    }
+                    // The title is always written, even when no option is checked, so every build
+                    // carries its two-word name.
+                    InsertBuildTitle(input, ref tblEB, "EarthBound: " + w1 + " " + w2);
+                    retVal = "Created new hack called EarthBound: " + w1 + " " + w2;
+                    input.Close();
+                    return retVal;
                 }
-                // The transformation and condiment options do not set changesMade, unlike the
-                // other options.
-                if (rndCondiments.IsChecked == true)
-                {
-                    RandomizeCondiments(input, ref tblEB, ref r);
-                }
-                if (rndPresents.IsChecked == true)
-                {
-                    changesMade = true;
-                    RandomizePresents(input, ref r);
-                }
-                if (rndMusics.IsChecked == true)
-                {
-                    changesMade = true;
-                    RandomizeWorldMusic(input, ref r);
-                }
-                if (rndNPCs.IsChecked == true)
-                {
-                    changesMade = true;
-                    RandomizeNPCs(input, ref r);
-                }
-                if (rndPCs.IsChecked == true)
-                {
-                    changesMade = true;
-                    randomizePCs(input, ref r);
-                }
-                if (rndShops.IsChecked == true)
-                {
-                    changesMade = true;
-                    RandomizeShops(input, ref tblEB, ref r);
-                }
-                if (rndDoors.IsChecked == true)
-                {
-                    changesMade = true;
-                    // The reversableDoors box only chooses between the two door methods. It has no
-                    // effect unless rndDoors is checked.
-                    if (reversableDoors.IsChecked == true)
-                        RandomizeDestinations(input, ref r);
-                    else
-                        oldRandomizeDestinations(input, ref r);
-                }
-                if (rndPalette.IsChecked == true)
-                {
-                    changesMade = true;
-                    RandomizePalettes(input, ref tblEB, ref r);
-                }
-                // Text is processed when either the names option or the fixText option is checked,
-                // so both share one pass over the text.
-                if (rndNames.IsChecked == true || fixText.IsChecked == true)
-                {
-                    changesMade = true;
-                    rndText(input, ref tblEB, ref r);
-                }
-                // The title is always written, even when no option is checked, so every build
-                // carries its two-word name.
-                InsertBuildTitle(input, ref tblEB, "EarthBound: " + w1 + " " + w2);
-                retVal = "Created new hack called EarthBound: " + w1 + " " + w2;
-                input.Close();
-                return retVal;
+            }
+            catch (Exception)
+            {
+                // Any failure, such as a ROM that can no longer be opened or a build name that is
+                // already taken, closes the file in use and is reported as an error.
+                if (input != null)
+                    input.Close();
+                return "Error";
             }
         }
 
