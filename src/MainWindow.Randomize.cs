@@ -464,10 +464,8 @@ namespace EarthBoundShuffler
           {
             item.name = shieldKillerAdjectives[rnd.Next(0, shieldKillerAdjectives.Count())] + " " + shieldKillerNouns[rnd.Next(0, shieldKillerNouns.Count())];
           }
-          else if (item.id == 134 || item.id == 135)
+          else if (item.id == 133 || item.id == 134)
           {
-            // Index 135 is also listed in the next condition. Because this branch is tested first,
-            // only this branch ever applies to it.
             item.name = launcherAdjectives[rnd.Next(0, launcherAdjectives.Count())] + " " + launcherNouns[rnd.Next(0, launcherNouns.Count())];
           }
           else if (item.id == 135 || item.id == 136)
