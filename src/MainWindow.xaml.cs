@@ -42,7 +42,7 @@ namespace EarthBoundShuffler
                 // The button is disabled before the check, so a failed load also blocks saving a
                 // file that was loaded earlier. filename still holds the rejected path.
                 saveButton.IsEnabled = false;
-                FileStream input = new FileStream(filename, FileMode.Open);
+                FileStream input = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 if (input.CanRead && IsEarthBoundROM(input))
                 {
                     saveButton.IsEnabled = true;
@@ -94,7 +94,7 @@ namespace EarthBoundShuffler
                 string buildname = "EarthBound-" + w1 + "-" + w2 + ".smc";
                 // The file is opened again here rather than trusting the earlier load, so a file
                 // changed or replaced since loading is still checked.
-                input = new FileStream(filename, FileMode.Open);
+                input = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 if (!input.CanRead || !IsEarthBoundROM(input))
                 {
                     input.Close();
