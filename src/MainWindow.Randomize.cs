@@ -37,7 +37,7 @@ namespace EarthBoundShuffler
                        "Rice", "Hash Browns", "Lard", "Pancake", "Cheesesteak", "Gruel", "Porridge", "Granola", "Dumpling", "Meatloaf",
                        "Ice Pop", "Icee", "Slushie"};
 
-      // These nouns are used only for items of the PSI teaching types whose strength byte is
+      // These nouns are used only for items of the two food types whose strength byte is
       // exactly 1, always together with the magic adjectives.
       string[] sweetNouns = { "Caramel", "Candy", "Mint", "Truffle", "Strudel", "Tart", "Treat", "Cake", "Pudding", "Gelatin", "Pie",
                        "Ice Cream" };
@@ -71,7 +71,7 @@ namespace EarthBoundShuffler
       string[] crownNouns = { "Diadem", "Crown", "Halo", "Bandana", "Laurel" };
       string[] badgeNouns = { "Badge", "Emblem", "Stamp", "Pin", "Insignia", "Button" };
       string[] plushNouns = { "Plush", "Teddy Bear", "Stuffed Toy", "Sock Monkey", "Pillow Pet" };
-      // These nouns are paired with the broken adjectives for every item of type UsableItem that
+      // These nouns are paired with the broken adjectives for every item of type BrokenItem that
       // no earlier index check has already claimed.
       string[] brokenItemNouns = {  "Machine", "Item", "Harmonica", "Gadget", "Thingy", "Doodad", "Antenna", "Laser", "Air Gun", "Cannon", "Bazooka",
                          "Iron", "Pipe", "Tube", "Spray Can", "Trumpet", "Radio", "Phone", "Microwave", "Keyboard", "Device", "Hanger",
@@ -731,8 +731,8 @@ namespace EarthBoundShuffler
           {
             item.name = luckAdjectives[rnd.Next(0, luckAdjectives.Count())] + " " + capsuleNouns[rnd.Next(0, capsuleNouns.Count())];
           }
-          else if (item.type == (byte)Item.ItemTypes.PSITeachingItem
-              || item.type == (byte)Item.ItemTypes.PSITeachingSkillScroll)
+          else if (item.type == (byte)Item.ItemTypes.Food
+              || item.type == (byte)Item.ItemTypes.PartyFood)
           {
             // The strength byte equal to 1 is tested before special, so an item with both strength
             // 1 and special above 0 gets a magic name.
@@ -749,7 +749,7 @@ namespace EarthBoundShuffler
               item.name = foodAdjectives[rnd.Next(0, foodAdjectives.Count())] + " " + foodNouns[rnd.Next(0, foodNouns.Count())];
             }
           }
-          else if (item.type == (byte)Item.ItemTypes.EatableCurePSIItem)
+          else if (item.type == (byte)Item.ItemTypes.Drink)
           {
             // The same strength test as for food picks the magic adjectives for drinks.
             if (item.strength == (byte)1)
@@ -761,22 +761,22 @@ namespace EarthBoundShuffler
               item.name = drinkAdjectives[rnd.Next(0, drinkAdjectives.Count())] + " " + drinkNouns[rnd.Next(0, drinkNouns.Count())];
             }
           }
-          else if (item.type == (byte)Item.ItemTypes.EatableCurePSI)
+          else if (item.type == (byte)Item.ItemTypes.Condiment)
           {
             item.name = foodAdjectives[rnd.Next(0, foodAdjectives.Count())] + " " + condimentNouns[rnd.Next(0, condimentNouns.Count())];
           }
-          else if (item.type == (byte)Item.ItemTypes.BroccoliGinger || item.type == (byte)Item.ItemTypes.HippyFlute)
+          else if (item.type == (byte)Item.ItemTypes.BashWeapon || item.type == (byte)Item.ItemTypes.ShootWeapon)
           {
             // The combined checks come first. An item that both Ness and Paula can use would
             // otherwise fall into the Ness-only branch. The two combined branches are told apart
             // by type, which uses slots 0 and 1.
-            if (item.getNess() && item.getPaula() && item.type == (byte)Item.ItemTypes.BroccoliGinger)
+            if (item.getNess() && item.getPaula() && item.type == (byte)Item.ItemTypes.BashWeapon)
             {
 		          // SetWeapon receives the item and the shared random source by reference. What it
 		          // writes to the item decides the length that the loop condition measures.
 		          SetWeapon(ref item, weaponStyles[0], ref rnd);
             }
-            else if (item.getNess() && item.getPaula() && item.type == (byte)Item.ItemTypes.HippyFlute)
+            else if (item.getNess() && item.getPaula() && item.type == (byte)Item.ItemTypes.ShootWeapon)
             {
 	            SetWeapon(ref item, weaponStyles[1], ref rnd);
             }
@@ -838,15 +838,15 @@ namespace EarthBoundShuffler
               item.name = royalAdjectives[rnd.Next(0, royalAdjectives.Count())] + " " + crownNouns[rnd.Next(0, crownNouns.Count())];
             }
           }
-          else if (item.type == (byte)Item.ItemTypes.NormalEquip)
+          else if (item.type == (byte)Item.ItemTypes.Badge)
           {
             item.name = badgeAdjectives[rnd.Next(0, badgeAdjectives.Count())] + " " + badgeNouns[rnd.Next(0, badgeNouns.Count())];
           }
-          else if (item.type == (byte)Item.ItemTypes.ObtainablePresent)
+          else if (item.type == (byte)Item.ItemTypes.TeddyBear)
           {
             item.name = plushAdjectives[rnd.Next(0, plushAdjectives.Count())] + " " + plushNouns[rnd.Next(0, plushNouns.Count())];
           }
-          else if (item.type == (byte)Item.ItemTypes.UsableItem)
+          else if (item.type == (byte)Item.ItemTypes.BrokenItem)
           {
             item.name = brokenAdjectives[rnd.Next(0, brokenAdjectives.Count())] + " " + brokenItemNouns[rnd.Next(0, brokenItemNouns.Count())];
           }

@@ -387,14 +387,14 @@ namespace EarthBoundShuffler
 
         /// <summary>
         /// Gives each of the 44 food entries of the condiment table two random condiments, items of
-        /// type EatableCurePSI. The food, effect, recovery and run time bytes stay.
+        /// type Condiment. The food, effect, recovery and run time bytes stay.
         /// </summary>
         private void RandomizeCondiments(FileStream f, ref TableReader t, ref Random rnd)
         {
             List<int> condiments = new List<int>();
             for (int id = 1; id < 254; id++)
             {
-                if (GetValueFromROM(f, 0x155200 + (id * 39) + 25, 1) == (int)Item.ItemTypes.EatableCurePSI)
+                if (GetValueFromROM(f, 0x155200 + (id * 39) + 25, 1) == (int)Item.ItemTypes.Condiment)
                     condiments.Add(id);
             }
             for (int entry = 0; entry < 44; entry++)

@@ -414,18 +414,18 @@ namespace EarthBoundShuffler
 		/// </summary>
 		public enum ItemTypes
 		{
-			NormalEquip = 0, // the Franklin badge
-			ObtainablePresent = 4, // teddy bears
-			UsableItem = 8, // broken items
-			BroccoliGinger = 16, // bash weapons
-			HippyFlute = 17, // shoot weapons
+			Badge = 0,
+			TeddyBear = 4,
+			BrokenItem = 8,
+			BashWeapon = 16,
+			ShootWeapon = 17,
 			Body = 20,
 			Arm = 24,
 			Head = 28, // the "other" equipment slot
-			PSITeachingItem = 32, // food
-			EatableCurePSIItem = 36, // drinks
-			EatableCurePSI = 40, // condiments
-			PSITeachingSkillScroll = 44 // food for all
+			Food = 32,
+			Drink = 36,
+			Condiment = 40,
+			PartyFood = 44 // food shared by the whole party
 		}
 
 		public Item()

@@ -83,7 +83,7 @@ namespace EarthBoundShuffler.Tests
             i.id = 253;
             i.PullFromROM(rom, ref t);
             i.name = "Big Bad Carrot Key Of Doom";
-            i.type = (int)Item.ItemTypes.EatableCurePSI;
+            i.type = (int)Item.ItemTypes.Condiment;
             i.cost = 65535;
             i.helpAddress = 0x00C51234;
             i.WriteToROM(rom, ref t);
