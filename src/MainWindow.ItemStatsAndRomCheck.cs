@@ -15,7 +15,7 @@ namespace EarthBoundShuffler
         {
             int val;
             // Only these type codes are varied; any other type is left unchanged.
-            if (i.type == (0x8 * 2) || i.type == (0x8 * 2) + 1)
+            if (i.type == (int)Item.ItemTypes.BashWeapon || i.type == (int)Item.ItemTypes.ShootWeapon)
             {
                 //WEAPONS
                 //vary strength, extra power increase and extra power by up to 20% either way
@@ -71,7 +71,7 @@ namespace EarthBoundShuffler
                 if (i.extraPower < 0)
                     i.extraPower = 0;
             }
-            else if (i.type == (0xA * 2) || i.type == (0xC * 2) || i.type == (0xE * 2))
+            else if (i.type == (int)Item.ItemTypes.Body || i.type == (int)Item.ItemTypes.Arm || i.type == (int)Item.ItemTypes.Head)
             {
                 //ARMOR/SHIELDS
                 //vary defense value and extra power increase by up to 20% either way
