@@ -17,7 +17,7 @@ namespace EarthBoundShuffler
         /// WriteMapPalettes with the same stream and table reader. rnd is passed by reference so
         /// draws continue the caller's sequence.
         /// </summary>
-        private void RandomizePalettes(FileStream f, ref TableReader t, ref System.Random rnd)
+        private void RandomizePalettes(FileStream f, ref TableReader t, ref Random rnd)
         {
             // A relative path resolves against the process working directory. This constructor
             // replaces any existing debug.txt, so only the latest run's log is kept.
@@ -113,7 +113,7 @@ namespace EarthBoundShuffler
                 tileset = 6,
                 safePalettes = new int[] { 0, 1, 3, 4, 5, 6 },
                 wackyPalettes = new int[] { 0,1,2,3,4,5,6},
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -121,7 +121,7 @@ namespace EarthBoundShuffler
                 tileset = 16,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -129,7 +129,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 0, 1, 7 },
                 wackyPalettes = new int[] { 0, 1, 4, 5, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -137,7 +137,7 @@ namespace EarthBoundShuffler
                 tileset = 20,
                 safePalettes = new int[] { 4, 5, 6, 7 },
                 wackyPalettes = new int[] { 0, 1, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Tileset 30 also appears on other entries, but each entry draws its own palette, so
             // groups using one tileset can differ.
@@ -147,7 +147,7 @@ namespace EarthBoundShuffler
                 tileset = 30,
                 safePalettes = new int[] { 0, 1 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Separate entries for the same tileset keep their sectors independent of the group
             // above.
@@ -156,7 +156,7 @@ namespace EarthBoundShuffler
                 tileset = 1,
                 safePalettes = new int[] { 0, 1 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -164,7 +164,7 @@ namespace EarthBoundShuffler
                 tileset = 10,
                 safePalettes = new int[] { 6 },
                 wackyPalettes = new int[] { 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -172,7 +172,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 0, 1, 4, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -180,7 +180,7 @@ namespace EarthBoundShuffler
                 tileset = 24,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // This wacky list { 0, 1 } omits the safe palette 3. Under the wilder option, palette
             // 3 cannot be chosen for these sectors.
@@ -190,7 +190,7 @@ namespace EarthBoundShuffler
                 tileset = 0,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 1 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -198,7 +198,7 @@ namespace EarthBoundShuffler
                 tileset = 6,
                 safePalettes = new int[] { 0, 2, 3, 6 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -206,7 +206,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 2, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -214,7 +214,7 @@ namespace EarthBoundShuffler
                 tileset = 17,
                 safePalettes = new int[] { 5 },
                 wackyPalettes = new int[] { 0, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -222,7 +222,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 3, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -230,7 +230,7 @@ namespace EarthBoundShuffler
                 tileset = 12,
                 safePalettes = new int[] { 0, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -238,7 +238,7 @@ namespace EarthBoundShuffler
                 tileset = 12,
                 safePalettes = new int[] { 0, 1, 2, 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -246,14 +246,14 @@ namespace EarthBoundShuffler
                 tileset = 12,
                 safePalettes = new int[] { 0, 3, 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 268, 269, 270, 271, 300, 301, 302, 303, 332, 333, 334, 335, 364, 365, 366, 367, 396, 397, 398, 399, 428, 429, 430, 431, 460, 461, 462, 463, 492, 493, 494, 495 },
                 tileset = 28,
                 safePalettes = new int[] { 1, 3, 4 },
                 wackyPalettes = new int[] { 0,1,2,3,4,5},
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -261,7 +261,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 1,4,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Both lists are identical, so this single-sector entry behaves the same in either
             // mode.
@@ -271,7 +271,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 0, 1, 4, 5, 7 },
                 wackyPalettes = new int[] { 0, 1, 4, 5, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -279,7 +279,7 @@ namespace EarthBoundShuffler
                 tileset = 25,
                 safePalettes = new int[] { 2 },
                 wackyPalettes = new int[] { 0, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -287,7 +287,7 @@ namespace EarthBoundShuffler
                 tileset = 24,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -295,7 +295,7 @@ namespace EarthBoundShuffler
                 tileset = 0,
                 safePalettes = new int[] { 0, 3 },
                 wackyPalettes = new int[] { 0, 1, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -303,7 +303,7 @@ namespace EarthBoundShuffler
                 tileset = 20,
                 safePalettes = new int[] { 0, 1, 2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -311,7 +311,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 1, 6, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -319,7 +319,7 @@ namespace EarthBoundShuffler
                 tileset = 25,
                 safePalettes = new int[] { 1,2,6 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -327,7 +327,7 @@ namespace EarthBoundShuffler
                 tileset = 25,
                 safePalettes = new int[] { 7 },
                 wackyPalettes = new int[] { 0,3,4,5,6,7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -335,7 +335,7 @@ namespace EarthBoundShuffler
                 tileset = 25,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 3, 4, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -343,7 +343,7 @@ namespace EarthBoundShuffler
                 tileset = 20,
                 safePalettes = new int[] { 5, 6, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -351,7 +351,7 @@ namespace EarthBoundShuffler
                 tileset = 15,
                 safePalettes = new int[] { 4,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -359,7 +359,7 @@ namespace EarthBoundShuffler
                 tileset = 22,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] {0,1,2,3,4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -367,7 +367,7 @@ namespace EarthBoundShuffler
                 tileset = 5,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 1,2,3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -375,7 +375,7 @@ namespace EarthBoundShuffler
                 tileset = 14,
                 safePalettes = new int[] { 0,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -383,7 +383,7 @@ namespace EarthBoundShuffler
                 tileset = 19,
                 safePalettes = new int[] { 1,2,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -391,7 +391,7 @@ namespace EarthBoundShuffler
                 tileset = 23,
                 safePalettes = new int[] { 1,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -399,16 +399,16 @@ namespace EarthBoundShuffler
                 tileset = 22,
                 safePalettes = new int[] { 0, 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
-            palettes.Add(new MapPaletteData() { sectors = new int[] { 479 }, tileset = 25, safePalettes = new int[] { 2,6 }, wackyPalettes = new int[] { 0, 2, 3, 4, 5, 6, 7 }, chosenPalette = -1 }); ;
+            palettes.Add(new MapPaletteData() { sectors = new int[] { 479 }, tileset = 25, safePalettes = new int[] { 2,6 }, wackyPalettes = new int[] { 0, 2, 3, 4, 5, 6, 7 }, chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 511, 539 },
                 tileset = 15,
                 safePalettes = new int[] { 0, 3, 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -416,7 +416,7 @@ namespace EarthBoundShuffler
                 tileset = 13,
                 safePalettes = new int[] { 0, 1, 2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -424,7 +424,7 @@ namespace EarthBoundShuffler
                 tileset = 29,
                 safePalettes = new int[] { 0, 2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Safe and wacky both allow only 0 and 1 here, so the option does not change the
             // range.
@@ -434,7 +434,7 @@ namespace EarthBoundShuffler
                 tileset = 8,
                 safePalettes = new int[] { 0, 1 },
                 wackyPalettes = new int[] { 0, 1 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Identical lists mean this entry draws from 0 to 2 in both modes.
             palettes.Add(new MapPaletteData()
@@ -443,7 +443,7 @@ namespace EarthBoundShuffler
                 tileset = 27,
                 safePalettes = new int[] { 0, 1, 2 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -451,7 +451,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 7 },
                 wackyPalettes = new int[] { 0, 1, 4, 5, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -459,7 +459,7 @@ namespace EarthBoundShuffler
                 tileset = 28,
                 safePalettes = new int[] { 1, 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -467,7 +467,7 @@ namespace EarthBoundShuffler
                 tileset = 14,
                 safePalettes = new int[] { 0, 1, 2, 3, 5, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -475,7 +475,7 @@ namespace EarthBoundShuffler
                 tileset = 25,
                 safePalettes = new int[] { 5 },
                 wackyPalettes = new int[] { 0, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -483,7 +483,7 @@ namespace EarthBoundShuffler
                 tileset = 0,
                 safePalettes = new int[] { 0,1 },
                 wackyPalettes = new int[] { 0,1,3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Only palette 1 is safe, and the wacky list adds palette 0.
             palettes.Add(new MapPaletteData()
@@ -492,7 +492,7 @@ namespace EarthBoundShuffler
                 tileset = 27,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 0, 1 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -500,7 +500,7 @@ namespace EarthBoundShuffler
                 tileset = 26,
                 safePalettes = new int[] { 0,1,3},
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -508,7 +508,7 @@ namespace EarthBoundShuffler
                 tileset = 26,
                 safePalettes = new int[] { 0, 1, 2, 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -516,7 +516,7 @@ namespace EarthBoundShuffler
                 tileset = 27,
                 safePalettes = new int[] { 0,1,2 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -524,7 +524,7 @@ namespace EarthBoundShuffler
                 tileset = 20,
                 safePalettes = new int[] { 5, 6, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -532,7 +532,7 @@ namespace EarthBoundShuffler
                 tileset = 22,
                 safePalettes = new int[] { 0, 1, 2, 3, 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Both lists hold only palette 2, so this entry gets the same result in either mode,
             // though it still takes a draw.
@@ -541,7 +541,7 @@ namespace EarthBoundShuffler
                 tileset = 30,
                 safePalettes = new int[] { 2 },
                 wackyPalettes = new int[] { 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
 
             // A single palette in both lists keeps this large group fixed while the shared draw
@@ -553,14 +553,14 @@ namespace EarthBoundShuffler
                 tileset = 7,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 702, 703, 734, 735 },
                 tileset = 23,
                 safePalettes = new int[] { 1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -568,7 +568,7 @@ namespace EarthBoundShuffler
                 tileset = 26,
                 safePalettes = new int[] { 0, 1, 2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -576,7 +576,7 @@ namespace EarthBoundShuffler
                 tileset = 28,
                 safePalettes = new int[] { 0, 1, 2, 3, 4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4,5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Safe and wacky lists are the same here, so the checkbox has no effect on this group.
             palettes.Add(new MapPaletteData()
@@ -585,7 +585,7 @@ namespace EarthBoundShuffler
                 tileset = 4,
                 safePalettes = new int[] { 0, 1 },
                 wackyPalettes = new int[] { 0, 1 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -593,7 +593,7 @@ namespace EarthBoundShuffler
                 tileset = 9,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -601,7 +601,7 @@ namespace EarthBoundShuffler
                 tileset = 5,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -609,14 +609,14 @@ namespace EarthBoundShuffler
                 tileset = 29,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0,1,2,3,5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
             sectors = new int[] { 890 },
                 tileset = 26,
                 safePalettes = new int[] { 0, 1, 2, 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -624,7 +624,7 @@ namespace EarthBoundShuffler
                 tileset = 5,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0,1,2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -632,7 +632,7 @@ namespace EarthBoundShuffler
                 tileset = 3,
                 safePalettes = new int[] { 2,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -640,7 +640,7 @@ namespace EarthBoundShuffler
                 tileset = 28,
                 safePalettes = new int[] { 1,5 },
                 wackyPalettes = new int[] { 0,1,2,3,4,5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -648,7 +648,7 @@ namespace EarthBoundShuffler
                 tileset = 4,
                 safePalettes = new int[] { 0,1 },
                 wackyPalettes = new int[] { 0, 1 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Only palette 0 can be chosen for this group, in either mode.
             palettes.Add(new MapPaletteData()
@@ -657,14 +657,14 @@ namespace EarthBoundShuffler
                 tileset = 18,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
                 palettes.Add(new MapPaletteData() {
                     sectors = new int[] { 1045, 1236, 1237, 1461, 1462, 1559, 1623 },
                     tileset = 16,
                     safePalettes = new int[] { 0, 1, 3 },
                     wackyPalettes = new int[] { 0, 1, 2, 3 },
-                    chosenPalette = -1 }); ;
+                    chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -672,14 +672,14 @@ namespace EarthBoundShuffler
                 tileset = 22,
                 safePalettes = new int[] { 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1049,1050,1081,1082,1113,1114,1145,1146 },
                 tileset = 29,
                 safePalettes = new int[] { 4 },
                 wackyPalettes = new int[] { 0, 1, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Safe and wacky offer the same six palettes, so the mode changes nothing here.
             palettes.Add(new MapPaletteData() {
@@ -688,7 +688,7 @@ namespace EarthBoundShuffler
                 safePalettes = new int[] { 0, 1, 2, 3, 4, 5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
                 chosenPalette = -1
-            }); ;
+            });
 
             palettes.Add(new MapPaletteData()
             {
@@ -696,7 +696,7 @@ namespace EarthBoundShuffler
                 tileset = 19,
                 safePalettes = new int[] { 1,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -704,7 +704,7 @@ namespace EarthBoundShuffler
                 tileset = 28,
                 safePalettes = new int[] { 1, 2 },
                 wackyPalettes = new int[] { 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -712,7 +712,7 @@ namespace EarthBoundShuffler
                 tileset = 26,
                 safePalettes = new int[] { 0,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -720,7 +720,7 @@ namespace EarthBoundShuffler
                 tileset = 27,
                 safePalettes = new int[] { 0,1,2,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -728,7 +728,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 7 },
                 wackyPalettes = new int[] { 0,1,2,3,4,5,6,7},
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -736,7 +736,7 @@ namespace EarthBoundShuffler
                 tileset = 23,
                 safePalettes = new int[] { 1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -744,7 +744,7 @@ namespace EarthBoundShuffler
                 tileset = 19,
                 safePalettes = new int[] { 0, 1, 2, 3, 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -752,7 +752,7 @@ namespace EarthBoundShuffler
                 tileset = 10,
                 safePalettes = new int[] { 0,3,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Identical lists leave this entry unaffected by the checkbox; only palettes 3 to 5
             // can occur.
@@ -762,7 +762,7 @@ namespace EarthBoundShuffler
                 tileset = 29,
                 safePalettes = new int[] { 3,4,5 },
                 wackyPalettes = new int[] { 3,4,5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -770,7 +770,7 @@ namespace EarthBoundShuffler
                 tileset = 10,
                 safePalettes = new int[] { 1,5,6,7 },
                 wackyPalettes = new int[] { 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -778,7 +778,7 @@ namespace EarthBoundShuffler
                 tileset = 29,
                 safePalettes = new int[] { 0,1,2,3,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -786,7 +786,7 @@ namespace EarthBoundShuffler
                 tileset = 17,
                 safePalettes = new int[] { 0,1,2,3,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -794,7 +794,7 @@ namespace EarthBoundShuffler
                 tileset = 14,
                 safePalettes = new int[] { 0,4,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -802,21 +802,21 @@ namespace EarthBoundShuffler
                 tileset = 17,
                 safePalettes = new int[] { 4 },
                 wackyPalettes = new int[] { 0, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1276,1277, 1594,1595 },
                 tileset = 28,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1280,1281,1282,1283, 1312,1313,1314,1315, 1344,1345,1346,1347, 1376,1377,1378,1379, 1408,1409,1410,1411, 1440,1441,1442,1443 },
                 tileset = 6,
                 safePalettes = new int[] { 2,3,5 },
                 wackyPalettes = new int[] { 0,2,3,5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -824,7 +824,7 @@ namespace EarthBoundShuffler
                 tileset = 29,
                 safePalettes = new int[] { 0,2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -832,7 +832,7 @@ namespace EarthBoundShuffler
                 tileset = 27,
                 safePalettes = new int[] { 0,1 },
                 wackyPalettes = new int[] { 0, 1 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -840,7 +840,7 @@ namespace EarthBoundShuffler
                 tileset = 26,
                 safePalettes = new int[] { 0, 1, 2, 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -848,7 +848,7 @@ namespace EarthBoundShuffler
                 tileset = 21,
                 safePalettes = new int[] { 1,2 },
                 wackyPalettes = new int[] { 0, 1, 2, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -856,7 +856,7 @@ namespace EarthBoundShuffler
                 tileset = 30,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0,1,2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -864,7 +864,7 @@ namespace EarthBoundShuffler
                 tileset = 26,
                 safePalettes = new int[] { 5 },
                 wackyPalettes = new int[] { 0, 2, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -872,28 +872,28 @@ namespace EarthBoundShuffler
                 tileset = 16,
                 safePalettes = new int[] { 0,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1335, 1399 },
                 tileset = 24,
                 safePalettes = new int[] { 4 },
                 wackyPalettes = new int[] { 0, 2, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1362, 1363, 1394, 1395 },
                 tileset = 23,
                 safePalettes = new int[] { 1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1390 },
                 tileset = 29,
                 safePalettes = new int[] { 0,1,2,3,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -901,21 +901,21 @@ namespace EarthBoundShuffler
                 tileset = 21,
                 safePalettes = new int[] { 0,2,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1431 },
                 tileset = 10,
                 safePalettes = new int[] { 3,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1454 },
                 tileset = 29,
                 safePalettes = new int[] { 0,1,2,3,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -923,7 +923,7 @@ namespace EarthBoundShuffler
                 tileset = 17,
                 safePalettes = new int[] { 0,1,2,3,4,5,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -931,14 +931,14 @@ namespace EarthBoundShuffler
                 tileset = 28,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1471 },
                 tileset = 10,
                 safePalettes = new int[] { 3,6,7 },
                 wackyPalettes = new int[] { 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -946,7 +946,7 @@ namespace EarthBoundShuffler
                 tileset = 0,
                 safePalettes = new int[] { 0,1 },
                 wackyPalettes = new int[] { 0,1,2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -954,7 +954,7 @@ namespace EarthBoundShuffler
                 tileset = 2,
                 safePalettes = new int[] { 0, 2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -962,135 +962,135 @@ namespace EarthBoundShuffler
                 tileset = 27,
                 safePalettes = new int[] { 0, 1, 2 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1488 },
                 tileset = 5,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1492 },
                 tileset = 12,
                 safePalettes = new int[] { 0, 1, 3, 5, 6, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1493,1494, 1525,1526 },
                 tileset = 14,
                 safePalettes = new int[] { 0, 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1495 },
                 tileset = 10,
                 safePalettes = new int[] { 0, 1, 6, 7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1518, 1549, 1550, 1582 },
                 tileset = 9,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1521,1522,1523,1524, 1553,1554,1555,1556, 1585,1586,1587,1588, 1617,1618,1619,1620, 1649,1650,1651,1652, 1681,1682,1683,1684, 1713,1714,1715,1716 },
                 tileset = 20,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 0, 1, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1534 },
                 tileset = 27,
                 safePalettes = new int[] { 2, 3, 4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1557,1558,1591,1621,1622 },
                 tileset = 12,
                 safePalettes = new int[] { 0, 6 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 5, 6, 7},
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1625 },
                 tileset = 22,
                 safePalettes = new int[] { 0,4 },
                 wackyPalettes = new int[] { 0,1,2,3,4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1635 },
                 tileset = 19,
                 safePalettes = new int[] { 1,3,4 },
                 wackyPalettes = new int[] { 0,1,3,4,5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1654 },
                 tileset = 15,
                 safePalettes = new int[] { 0,1,2,4,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1655, 1687 },
                 tileset = 27,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0,1,2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1656 },
                 tileset = 28,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1685 },
                 tileset = 23,
                 safePalettes = new int[] { 1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1686 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1717 },
                 tileset = 21,
                 safePalettes = new int[] { 0,1,2 },
                 wackyPalettes = new int[] { 0, 1, 2, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1718 },
                 tileset = 15,
                 safePalettes = new int[] { 0,1,2,4,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1719 },
                 tileset = 21,
                 safePalettes = new int[] { 0,1,2,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1720 },
                 tileset = 28,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1745,1746,1747,1748,1749,1750,1751,1752, 1777,1778,1779,1780,1781,1782,1783,1784, 1809,1810,1811,1812,1813,1814,1815,1816, 1841,1842,1843,1844,1845,1846,1847,1848, 1873,1874,1875,1876,1877,1878,1879,1880, 1905,1906,1907,1908,1909,1910,1911,1912, 1937,1938,1939,1940,1941,1942,1943,1944, 1969,1970,1971,1972,1973,1974,1975,1976, 2001,2002,2003,2004,2005,2006,2007,2008, 2033,2034,2035,2036,2037,2038,2039,2040 },
@@ -1103,26 +1103,26 @@ namespace EarthBoundShuffler
                 tileset = 20,
                 safePalettes = new int[] { 0,1,2,4,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1757,1758,1759 },
                 tileset = 19,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 0,1,5,6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1743, 1775 },
                 tileset = 27,
                 safePalettes = new int[] { 0,2 },
                 wackyPalettes = new int[] { 0,1,2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1789,1790,1791 },
                 tileset = 28,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1792,1793,1794, 1824,1825,1826, 1856,1857,1858, 1888,1889,1890, 1920,1921,1922, 1952,1953,1954, 1984,1985,1986, 2016,2017,2018 },
                 tileset = 6,
@@ -1137,14 +1137,14 @@ namespace EarthBoundShuffler
                 tileset = 17,
                 safePalettes = new int[] { 0,1,2,3,5,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1823 },
                 tileset = 24,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0,1,2,3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -1152,41 +1152,41 @@ namespace EarthBoundShuffler
                 tileset = 21,
                 safePalettes = new int[] { 0,1,2,3,4 },
                 wackyPalettes = new int[] { 0,1,2,3,4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1854 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1866,1867,1868, 1897,1898,1899,1900, 1929,1930,1931,1932, 1961,1962,1963,1964 },
                 tileset = 2,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0,1,2,3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1869,1870,1871,1872, 1901,1902,1903,1904, 1933,1934,1935,1936, 1965,1966,1967,1968, 1997,1998,1999,2000, 2029,2030,2031,2032, 2061,2062,2063,2064, 2093,2094,2095,2096 },
                 tileset = 2,
                 safePalettes = new int[] { 0,1,2 },
                 wackyPalettes = new int[] { 0,1,2,3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1885, 1886 },
                 tileset = 16,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 1,2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1887 },
                 tileset = 21,
                 safePalettes = new int[] { 0,2,4 },
                 wackyPalettes = new int[] { 0,1,2,4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // The wacky list adds only palette 5 to the safe choice of 6.
             palettes.Add(new MapPaletteData()
             {
@@ -1194,49 +1194,49 @@ namespace EarthBoundShuffler
                 tileset = 19,
                 safePalettes = new int[] { 6 },
                 wackyPalettes = new int[] { 5, 6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1914,1916 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1915 },
                 tileset = 24,
                 safePalettes = new int[] { 2 },
                 wackyPalettes = new int[] { 0,1,2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1917 },
                 tileset = 21,
                 safePalettes = new int[] { 0,2 },
                 wackyPalettes = new int[] { 0, 1, 2, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1918 },
                 tileset = 12,
                 safePalettes = new int[] { 0,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1945, 2363 },
                 tileset = 20,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 1, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1946 },
                 tileset = 17,
                 safePalettes = new int[] { 6 },
                 wackyPalettes = new int[] { 0, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // Only palette 0 is safe here, while the wacky list allows 0, 1 or 5.
             palettes.Add(new MapPaletteData()
             {
@@ -1244,89 +1244,89 @@ namespace EarthBoundShuffler
                 tileset = 19,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0, 1, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1948, 1950 },
                 tileset = 20,
                 safePalettes = new int[] { 0,4,5,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1949 },
                 tileset = 5,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1951 },
                 tileset = 14,
                 safePalettes = new int[] { 0,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1977 },
                 tileset = 19,
                 safePalettes = new int[] { 1,6 },
                 wackyPalettes = new int[] { 0, 1, 5, 6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1978 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1979 },
                 tileset = 12,
                 safePalettes = new int[] { 0,2,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1980 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3,5,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 1981, 2011 },
                 tileset = 19,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0,1,4,6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1982 },
                 tileset = 12,
                 safePalettes = new int[] { 1,3,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1983 },
                 tileset = 5,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1991,1992,1993,1994, 2023,2024,2025,2026, 2055,2056,2057,2058, 2087,2088,2089,2090, 2119,2120,2121,2122, 2151,2152,2153,2154 },
                 tileset = 29,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 1995,1996, 2027,2028, 2059,2060, 2091,2092 },
                 tileset = 6,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5,6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // All eight palettes are safe here, so both modes pick uniformly from 0 to 7.
             palettes.Add(new MapPaletteData()
             {
@@ -1334,101 +1334,101 @@ namespace EarthBoundShuffler
                 tileset = 25,
                 safePalettes = new int[] { 0,1,2,3,4,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2010 },
                 tileset = 17,
                 safePalettes = new int[] { 5,6 },
                 wackyPalettes = new int[] { 0,5,6,7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2012 },
                 tileset = 25,
                 safePalettes = new int[] { 0,3,4 },
                 wackyPalettes = new int[] { 0,3,4,7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2013 },
                 tileset = 5,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2014 },
                 tileset = 12,
                 safePalettes = new int[] { 0,2,3,4,5,6,7 },
                 wackyPalettes = new int[] { 0, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2015 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2041 },
                 tileset = 19,
                 safePalettes = new int[] { 0,1,5 },
                 wackyPalettes = new int[] { 0, 1, 5, 6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2042 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3,4,5,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2043 },
                 tileset = 12,
                 safePalettes = new int[] { 0,2,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2044 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2045 },
                 tileset = 19,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0, 1, 4, 6 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2046 },
                 tileset = 12,
                 safePalettes = new int[] { 0,2,4,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2047 },
                 tileset = 5,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2048,2080,2112,2144,2176,2208,2240,2272,2304,2336,2368,2400,2432,2464,2496, 2529 },
                 tileset = 9,
                 safePalettes = new int[] { 4,5 },
                 wackyPalettes = new int[] { 0, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // Two palettes in both lists give a 50/50 choice regardless of mode.
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2066,2067,2068,2069,2070,2071,2072,2073, 2098,2099,2100,2101,2102,2103,2104,2105, 2130,2131,2132,2133,2134,2135,2136,2137, 2162,2163,2164,2165,2166,2167,2168,2169, 2194,2195,2196,2197,2198,2199,2200,2201, 2226,2227,2228,2229,2230,2231,2232,2233, 2258,2259,2260,2261,2262,2263,2264,2265, 2290,2291,2292,2293,2294,2295,2296,2297, 2321,2322,2323,2324,2325,2326,2327,2328,2329, 2353,2354,2355,2356,2357,2358,2359,2360,2361, 2385,2386,2387,2388,2389,2390,2391,2392,2393, 2418,2419,2420,2421,2422,2423, 2451,2452,2453,2454 },
                 tileset = 3,
                 safePalettes = new int[] { 0, 1 },
                 wackyPalettes = new int[] { 0, 1},
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // The wacky list equals the safe list here, so this entry's odds do not depend on the
             // checkbox.
@@ -1438,49 +1438,49 @@ namespace EarthBoundShuffler
                 tileset = 9,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2076,2077, 2108,2109 },
                 tileset = 17,
                 safePalettes = new int[] { 0,6 },
                 wackyPalettes = new int[] { 0,5,6,7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2123,2124,2125, 2155,2156,2157 },
                 tileset = 28,
                 safePalettes = new int[] { 1,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2138,2139, 2170,2171 },
                 tileset = 22,
                 safePalettes = new int[] { 0,1,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2140,2141, 2172,2173 },
                 tileset = 24,
                 safePalettes = new int[] { 1,2 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2142,2143 },
                 tileset = 19,
                 safePalettes = new int[] { 5 },
                 wackyPalettes = new int[] { 0, 1, 4, 5 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2174,2175 },
                 tileset = 5,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // A repeated value in a list counts twice in the draw. Here the safe list can only
             // produce 4.
             palettes.Add(new MapPaletteData() {
@@ -1488,7 +1488,7 @@ namespace EarthBoundShuffler
                 tileset = 11,
                 safePalettes = new int[] { 4,4 },
                 wackyPalettes = new int[] { 0, 1, 4, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Only palette 0 is listed, so these sectors always get it regardless of the option.
             palettes.Add(new MapPaletteData()
@@ -1497,13 +1497,13 @@ namespace EarthBoundShuffler
                 tileset = 8,
                 safePalettes = new int[] { 0 },
                 wackyPalettes = new int[] { 0 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2202,2203,2234,2235 },
                 tileset = 23,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -1511,21 +1511,21 @@ namespace EarthBoundShuffler
                 tileset = 21,
                 safePalettes = new int[] { 0,2,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2206,2207, 2426,2430 },
                 tileset = 12,
                 safePalettes = new int[] { 0,2,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2238 },
                 tileset = 17,
                 safePalettes = new int[] { 0,1,2,3,4,5,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -1533,7 +1533,7 @@ namespace EarthBoundShuffler
                 tileset = 16,
                 safePalettes = new int[] { 2 },
                 wackyPalettes = new int[] { 1,2,3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             // Only palette 4 is listed in both modes, so the result never varies.
             palettes.Add(new MapPaletteData()
@@ -1542,20 +1542,20 @@ namespace EarthBoundShuffler
                 tileset = 26,
                 safePalettes = new int[] { 4 },
                 wackyPalettes = new int[] { 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // Both modes offer palettes 0, 1 and 3, each with a one-in-three chance.
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2266, 2270, 2331, 2333 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,3 },
                 wackyPalettes = new int[] { 0, 1, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2267,2268,2269, 2299,2300,2301 },
                 tileset = 22,
                 safePalettes = new int[] { 0,1,2,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -1563,19 +1563,19 @@ namespace EarthBoundShuffler
                 tileset = 21,
                 safePalettes = new int[] { 0,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2302 },
                 tileset = 23,
                 safePalettes = new int[] { 0,2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2330, 2332, 2334, 2335 },
                 tileset = 17,
                 safePalettes = new int[] { 0,1,2,3,5,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
 
             palettes.Add(new MapPaletteData()
             {
@@ -1583,14 +1583,14 @@ namespace EarthBoundShuffler
                 tileset = 21,
                 safePalettes = new int[] { 0,1,2,3,4 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2365, 2367 },
                 tileset = 15,
                 safePalettes = new int[] { 0,1,2,4,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // Palette 1 is left out of both lists for this group.
             palettes.Add(new MapPaletteData()
             {
@@ -1598,95 +1598,95 @@ namespace EarthBoundShuffler
                 tileset = 22,
                 safePalettes = new int[] { 0,2,3,4 },
                 wackyPalettes = new int[] { 0, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2395, 2397 },
                 tileset = 23,
                 safePalettes = new int[] { 1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2399 },
                 tileset = 23,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2424 },
                 tileset = 30,
                 safePalettes = new int[] { 2 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2425 },
                 tileset = 27,
                 safePalettes = new int[] { 1 },
                 wackyPalettes = new int[] { 0, 1, 2 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2427 },
                 tileset = 10,
                 safePalettes = new int[] { 2,3,4,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2428, 2492 },
                 tileset = 14,
                 safePalettes = new int[] { 0,1,2,3,4,5 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2429 },
                 tileset = 10,
                 safePalettes = new int[] { 1,3,4,5,6,7 },
                 wackyPalettes = new int[] { 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2431 },
                 tileset = 20,
                 safePalettes = new int[] { 1,2,5,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2455,2456,2457, 2487,2488,2489, 2520,2521,2522 },
                 tileset = 26,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2459 },
                 tileset = 25,
                 safePalettes = new int[] { 4 },
                 wackyPalettes = new int[] { 0, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2463 },
                 tileset = 24,
                 safePalettes = new int[] { 3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2490 },
                 tileset = 12,
                 safePalettes = new int[] { 0,2,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData() {
                 sectors = new int[] { 2491 },
                 tileset = 10,
                 safePalettes = new int[] { 3,4,6,7 },
                 wackyPalettes = new int[] { 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // The wacky list matches the safe list, so this entry does not widen under the wilder
             // option.
             palettes.Add(new MapPaletteData() {
@@ -1694,35 +1694,35 @@ namespace EarthBoundShuffler
                 tileset = 10,
                 safePalettes = new int[] { 3,4,5,6,7 },
                 wackyPalettes = new int[] { 3,4,5,6,7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2494 },
                 tileset = 12,
                 safePalettes = new int[] { 0,2,6,7 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2495 },
                 tileset = 20,
                 safePalettes = new int[] { 0,1,2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2523 },
                 tileset = 27,
                 safePalettes = new int[] { 0,1 },
                 wackyPalettes = new int[] { 0, 1 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             palettes.Add(new MapPaletteData()
             {
                 sectors = new int[] { 2524,2526,2527 },
                 tileset = 26,
                 safePalettes = new int[] { 0,1,2,3 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // The last entry takes the final draw of this method, so any change above it alters
             // its result for a given seed.
             palettes.Add(new MapPaletteData() {
@@ -1730,7 +1730,7 @@ namespace EarthBoundShuffler
                 tileset = 25,
                 safePalettes = new int[] { 0,1,2 },
                 wackyPalettes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7 },
-                chosenPalette = -1 }); ;
+                chosenPalette = -1 });
             // The count recorded here is the number of draws the loop below will take from rnd.
             s.WriteLine("Set up palettes with {0} entries.", palettes.Count);
             // Entries are visited in list order and each one takes exactly one draw from rnd, even
