@@ -158,10 +158,7 @@ namespace EarthBoundShuffler
                 // too short fails the check.
                 data[cnt] = (byte)f.ReadByte();
             }
-            if (data[0] == 0x9c && data[1] == 0x00 && data[2] == 0x42 && data[3] == 0x64)
-                return true;
-            else
-                return false;
+            return data[0] == 0x9c && data[1] == 0x00 && data[2] == 0x42 && data[3] == 0x64;
         }
     }
 }

@@ -736,11 +736,11 @@ namespace EarthBoundShuffler
           {
             // The strength byte equal to 1 is tested before special, so an item with both strength
             // 1 and special above 0 gets a magic name.
-            if (item.strength == (byte)1)
+            if (item.strength == 1)
             {
               item.name = magicFoodAdjectives[rnd.Next(0, magicFoodAdjectives.Count())] + " " + sweetNouns[rnd.Next(0, sweetNouns.Count())];
             }
-            else if (item.special > (byte)0)
+            else if (item.special > 0)
             {
               item.name = runningAdjectives[rnd.Next(0, runningAdjectives.Count())] + " " + foodNouns[rnd.Next(0, foodNouns.Count())];
             }
@@ -752,7 +752,7 @@ namespace EarthBoundShuffler
           else if (item.type == (byte)Item.ItemTypes.Drink)
           {
             // The same strength test as for food picks the magic adjectives for drinks.
-            if (item.strength == (byte)1)
+            if (item.strength == 1)
             {
               item.name = magicFoodAdjectives[rnd.Next(0, magicFoodAdjectives.Count())] + " " + drinkNouns[rnd.Next(0, drinkNouns.Count())];
             }

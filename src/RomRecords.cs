@@ -72,7 +72,6 @@ namespace EarthBoundShuffler
 
 		public int EntryToHex(string entry)
 		{
-			string test = (string)etohEntries[entry];
 			if (etohEntries[entry] != null)
 			{
 				return Int32.Parse((string)etohEntries[entry], System.Globalization.NumberStyles.HexNumber);
@@ -117,19 +116,16 @@ namespace EarthBoundShuffler
 				if (tByte != -1) tempBytes.Add ((byte)tByte);
 
 			}
-			byte tB; //temp Byte
 
 			// Returns null rather than an empty array when nothing encodes, including for an empty
 			// string; callers test for null.
 			if (tempBytes.Count > 0)
 			{
 				int j = 0;
-				tB = 0;
 				tBytes = new byte[tempBytes.Count + 1]; // +1 for the 0 at the end
 				for (j=0; j<tempBytes.Count; j++)
 				{
-					tB = (byte) tempBytes[j];
-					tBytes[j] = tB;
+					tBytes[j] = (byte) tempBytes[j];
 
 				}
 				// After the loop j equals the count, so the terminator goes in the extra last
@@ -533,35 +529,35 @@ namespace EarthBoundShuffler
 		{
 			// Ownership bits from low to high are read by the getters below: 0x01 through 0x80,
 			// one flag per bit.
-			return ((ownership & 0x01) == 0) ? false : true;
+			return (ownership & 0x01) != 0;
 		}
 		public bool getPaula()
 		{
-			return ((ownership & 0x02) == 0) ? false : true;
+			return (ownership & 0x02) != 0;
 		}
 		public bool getJeff()
 		{
-			return ((ownership & 0x04) == 0) ? false : true;
+			return (ownership & 0x04) != 0;
 		}
 		public bool getPoo()
 		{
-			return ((ownership & 0x08) == 0) ? false : true;
+			return (ownership & 0x08) != 0;
 		}
 		public bool getTransformation()
 		{
-			return ((ownership & 0x10) == 0) ? false : true;
+			return (ownership & 0x10) != 0;
 		}
 		public bool getGive()
 		{
-			return ((ownership & 0x20) == 0) ? false : true;
+			return (ownership & 0x20) != 0;
 		}
 		public bool getUnknownOwnership()
 		{
-			return ((ownership & 0x40) == 0) ? false : true;
+			return (ownership & 0x40) != 0;
 		}
 		public bool getOneUse()
 		{
-			return ((ownership & 0x80) == 0) ? false : true;
+			return (ownership & 0x80) != 0;
 		}
 		public void setNess(bool canUse)
 		{			
