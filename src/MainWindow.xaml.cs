@@ -191,7 +191,7 @@ namespace EarthBoundShuffler
                     if (newPrice.IsChecked == true)
                     {
                         changesMade = true;
-                        itemPrice(input, ref tblEB, ref r);
+                        RandomizeItemPrices(input, ref tblEB, ref r);
                     }
 
                     if (rndItems.IsChecked == true)
@@ -200,15 +200,15 @@ namespace EarthBoundShuffler
                         RandomizeItemStuff(input, ref tblEB, ref r);
                     }
                     // PrepTransformation runs only when item randomization is off; with items on,
-                    // Transformation runs right after RandomizeItemStuff without it. The order of
-                    // these two blocks therefore matters.
+                    // RandomizeTransformations runs right after RandomizeItemStuff without it. The
+                    // order of these two blocks therefore matters.
                     if (rndTransform.IsChecked == true)
                     {
                         if (rndItems.IsChecked == false)
                         {
                             PrepTransformation(input, ref tblEB, ref r);
                         }
-                        Transformation(input, ref tblEB, ref r);
+                        RandomizeTransformations(input, ref tblEB, ref r);
                     }
                     // The transformation and condiment options do not set changesMade, unlike the
                     // other options.
@@ -261,7 +261,7 @@ namespace EarthBoundShuffler
                     if (rndNames.IsChecked == true || fixText.IsChecked == true)
                     {
                         changesMade = true;
-                        rndText(input, ref tblEB, ref r);
+                        RenameEnemies(input, ref tblEB, ref r);
                     }
                     // The title is always written, even when no option is checked, so every build
                     // carries its two-word name.
@@ -341,7 +341,7 @@ namespace EarthBoundShuffler
         /// Varies the cost of every item that has one. Items that cost nothing, the key and plot
         /// items, stay unsellable.
         /// </summary>
-        private void itemPrice(FileStream f, ref TableReader t, ref Random rnd)
+        private void RandomizeItemPrices(FileStream f, ref TableReader t, ref Random rnd)
         {
             for (int id = 1; id < 254; id++)
             {
@@ -409,7 +409,7 @@ namespace EarthBoundShuffler
         /// that cost more than 0, and sets the transformation flag on both. WorkHorse has cleared
         /// the flag on every item before this runs.
         /// </summary>
-        private void Transformation(FileStream f, ref TableReader t, ref Random rnd)
+        private void RandomizeTransformations(FileStream f, ref TableReader t, ref Random rnd)
         {
             List<int> priced = GetPricedItems(f);
             for (int entry = 0; entry < 4; entry++)
@@ -604,7 +604,7 @@ namespace EarthBoundShuffler
         /// random adjective and the noun, otherwise (fixText alone) by putting the noun in place of
         /// the name's last word, so the name matches its sprite again. Others keep their names.
         /// </summary>
-        private void rndText(FileStream f, ref TableReader t, ref Random rnd)
+        private void RenameEnemies(FileStream f, ref TableReader t, ref Random rnd)
         {
             for (int i = 1; i < 231; i++)
             {

@@ -547,7 +547,7 @@ namespace EarthBoundShuffler
 		{
 			return (ownership & 0x10) != 0;
 		}
-		public bool getGive()
+		public bool getGiveDisabled()
 		{
 			return (ownership & 0x20) != 0;
 		}
@@ -581,9 +581,9 @@ namespace EarthBoundShuffler
 		{			
 			ownership = canTransform ? (ownership | 0x10) : (ownership & ~0x10);
 		}
-		public void setGiveDisabled(bool canGive)
+		public void setGiveDisabled(bool giveDisabled)
 		{			
-			ownership = canGive ? (ownership | 0x20) : (ownership & ~0x20);
+			ownership = giveDisabled ? (ownership | 0x20) : (ownership & ~0x20);
 		}
 		public void setOneUse(bool oneUse)
 		{			
